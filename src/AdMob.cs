@@ -24,8 +24,8 @@ public class AdMob : MonoBehaviour
     public static AdMob Initialize()
     {
         // The cached instance makes repeat calls return early, so the Java Initialize runs at most
-        // once.
-        if (_instance == null)
+        // once. A component made with new compares equal to null, so the check is by reference.
+        if (ReferenceEquals(_instance, null))
         {
             _instance = new AdMob();
 

@@ -7,10 +7,28 @@ using System.Reflection;
 
 namespace UnityEngine
 {
+#pragma warning disable 660, 661
 	public class MonoBehaviour
 	{
 		public GameObject gameObject;
+
+		// As in Unity, a component made with new, on no game object, compares equal to null.
+		public static bool operator ==(MonoBehaviour a, MonoBehaviour b)
+		{
+			return OnGameObject(a) || OnGameObject(b) ? ReferenceEquals(a, b) : true;
+		}
+
+		public static bool operator !=(MonoBehaviour a, MonoBehaviour b)
+		{
+			return !(a == b);
+		}
+
+		static bool OnGameObject(MonoBehaviour component)
+		{
+			return !ReferenceEquals(component, null) && component.gameObject != null;
+		}
 	}
+#pragma warning restore 660, 661
 
 	public class GameObject
 	{
