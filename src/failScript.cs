@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 public class failScript : MonoBehaviour 
 {
@@ -9,8 +8,8 @@ public class failScript : MonoBehaviour
 
 	void Start()
 	{
-		restart.TouchDown_Click_Event += new Action<GameObject>(restartAction);
-		back.TouchDown_Click_Event += new Action<GameObject>(backAction);
+		restart.TouchDown_Click_Event += restartAction;
+		back.TouchDown_Click_Event += backAction;
 		AdNetwork.showAdMob();
 	}
 

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System;
 
 public class successScript : MonoBehaviour 
 {
@@ -9,8 +8,8 @@ public class successScript : MonoBehaviour
 
 	void Start()
 	{
-		next.TouchDown_Click_Event += new Action<GameObject>(nextLevel);
-		back.TouchDown_Click_Event += new Action<GameObject>(backAction);
+		next.TouchDown_Click_Event += nextLevel;
+		back.TouchDown_Click_Event += backAction;
 		AdNetwork.showAdMob();
 	}
 
