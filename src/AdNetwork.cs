@@ -14,8 +14,7 @@ public class AdNetwork : MonoBehaviour
     {
         // The package name is inserted unescaped, giving for example
         // ...details?id=com.example.courier.truck.sim&hl=en.
-        string link = "https://play.google.com/store/apps/details?id=" + AdNetworkID_Android.PACKAGE_NAME + "&hl=en";
-        return link;
+        return "https://play.google.com/store/apps/details?id=" + AdNetworkID_Android.PACKAGE_NAME + "&hl=en";
     }
 
     /// <summary>
