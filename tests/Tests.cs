@@ -3,7 +3,7 @@ using System;
 using System.IO;
 using Xunit;
 
-// The jobs share the engine's static state, so the tests of this one class run one at a time.
+// The scripts share the engine's static state, so the tests of this one class run one at a time.
 public class Tests
 {
 	const string Java = "com.google.ads.admob.AdMob.";
